@@ -30,7 +30,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	{
 		// Only the exact type is accepted. A subclass would lose its extra members silently, so
 		// the library is asked to throw instead.
-		if (((Type)obj.GetType()) != typeof(Data.Episode))
+		if (obj.GetType() != typeof(Data.Episode))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Episode), obj.GetType());
 		}
@@ -41,7 +41,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteString(castObj.key, dest);
 		}
 		// Zero is not written. An Index of 0 and a missing Index read back the same way.
-		if (castObj.Index != (int)default)
+		if (castObj.Index != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.Index, dest);
@@ -51,12 +51,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(castObj.count, dest);
 		}
-		if (castObj.requireStarCount != (int)default)
+		if (castObj.requireStarCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.requireStarCount, dest);
 		}
-		if (castObj.rewardCoin != (int)default)
+		if (castObj.rewardCoin != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.rewardCoin, dest);
@@ -163,7 +163,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Data.GameData obj, ProtoWriter dest)
 	{
-		if (((Type)obj.GetType()) != typeof(Data.GameData))
+		if (obj.GetType() != typeof(Data.GameData))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.GameData), obj.GetType());
 		}
@@ -220,7 +220,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Data.Level obj, ProtoWriter dest)
 	{
-		if (((Type)obj.GetType()) != typeof(Data.Level))
+		if (obj.GetType() != typeof(Data.Level))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Level), obj.GetType());
 		}
@@ -234,7 +234,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		{
 			// Elements are written in array order. The reader appends them in the order it meets
 			// them, so element positions are kept.
-			for (int i = (int)default; i < castObj.panels.Length; i++)
+			for (int i = 0; i < castObj.panels.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.panels[i], dest);
@@ -242,7 +242,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.strengths != null)
 		{
-			for (int i = (int)default; i < castObj.strengths.Length; i++)
+			for (int i = 0; i < castObj.strengths.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.strengths[i], dest);
@@ -250,7 +250,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.shaded != null)
 		{
-			for (int i = (int)default; i < castObj.shaded.Length; i++)
+			for (int i = 0; i < castObj.shaded.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.shaded[i], dest);
@@ -258,7 +258,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.pieces != null)
 		{
-			for (int i = (int)default; i < castObj.pieces.Length; i++)
+			for (int i = 0; i < castObj.pieces.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.pieces[i], dest);
@@ -266,7 +266,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.colors != null)
 		{
-			for (int i = (int)default; i < castObj.colors.Length; i++)
+			for (int i = 0; i < castObj.colors.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.colors[i], dest);
@@ -276,7 +276,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		{
 			// Null entries inside panelInfos are skipped. A gap therefore shifts every later entry
 			// down by one position when the data is read back.
-			for (int i = (int)default; i < castObj.panelInfos.Length; i++)
+			for (int i = 0; i < castObj.panelInfos.Length; i++)
 			{
 				if (castObj.panelInfos[i] != null)
 				{
@@ -287,7 +287,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.startPieces != null)
 		{
-			for (int i = (int)default; i < castObj.startPieces.Length; i++)
+			for (int i = 0; i < castObj.startPieces.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteBoolean(castObj.startPieces[i], dest);
@@ -346,12 +346,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		// givenTime is a float stored as Fixed32, so it takes four bytes whenever it is non-zero.
 		// A value of exactly 0.0 is omitted. Negative zero compares equal to zero and is omitted
 		// as well.
-		if (castObj.givenTime != (float)default)
+		if (castObj.givenTime != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Fixed32, dest);
 			ProtoBuf.ProtoWriter.WriteSingle(castObj.givenTime, dest);
 		}
-		if (castObj.allowedMoves != (int)default)
+		if (castObj.allowedMoves != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.allowedMoves, dest);
@@ -368,7 +368,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.scoreToReach != null)
 		{
-			for (int i = (int)default; i < castObj.scoreToReach.Length; i++)
+			for (int i = 0; i < castObj.scoreToReach.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.scoreToReach[i], dest);
@@ -406,7 +406,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.numToGet != null)
 		{
-			for (int i = (int)default; i < castObj.numToGet.Length; i++)
+			for (int i = 0; i < castObj.numToGet.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.numToGet[i], dest);
@@ -427,29 +427,29 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.enableTreasure, dest);
 		}
-		if (castObj.icePop != (int)default)
+		if (castObj.icePop != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.icePop, dest);
 		}
-		if (castObj.icecreamCone != (int)default)
+		if (castObj.icecreamCone != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.icecreamCone, dest);
 		}
-		if (castObj.maxOnScreen != (int)default)
+		if (castObj.maxOnScreen != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxOnScreen, dest);
 		}
-		if (castObj.chanceToSpawn != (int)default)
+		if (castObj.chanceToSpawn != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.chanceToSpawn, dest);
 		}
 		if (castObj.treasureGoal != null)
 		{
-			for (int i = (int)default; i < castObj.treasureGoal.Length; i++)
+			for (int i = 0; i < castObj.treasureGoal.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.treasureGoal[i], dest);
@@ -459,7 +459,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		// either. Data carrying them falls into SkipField.
 		if (castObj.normalProbability != null)
 		{
-			for (int i = (int)default; i < castObj.normalProbability.Length; i++)
+			for (int i = 0; i < castObj.normalProbability.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.normalProbability[i], dest);
@@ -470,29 +470,29 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.enableTimeBomb, dest);
 		}
-		if (castObj.movePerTimeBomb != (int)default)
+		if (castObj.movePerTimeBomb != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(44, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.movePerTimeBomb, dest);
 		}
-		if (castObj.minTimeBombCount != (int)default)
+		if (castObj.minTimeBombCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(45, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minTimeBombCount, dest);
 		}
-		if (castObj.maxTimeBombCount != (int)default)
+		if (castObj.maxTimeBombCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxTimeBombCount, dest);
 		}
-		if (castObj.defaultFallBackTime != (int)default)
+		if (castObj.defaultFallBackTime != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.defaultFallBackTime, dest);
 		}
 		if (castObj.fallBackTime != null)
 		{
-			for (int i = (int)default; i < castObj.fallBackTime.Length; i++)
+			for (int i = 0; i < castObj.fallBackTime.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(48, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.fallBackTime[i], dest);
@@ -503,48 +503,48 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(49, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.enableSpiralSnow, dest);
 		}
-		if (castObj.movePerSpiralSnow != (int)default)
+		if (castObj.movePerSpiralSnow != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.movePerSpiralSnow, dest);
 		}
-		if (castObj.minSpiralSnowCount != (int)default)
+		if (castObj.minSpiralSnowCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minSpiralSnowCount, dest);
 		}
-		if (castObj.maxSpiralSnowCount != (int)default)
+		if (castObj.maxSpiralSnowCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(52, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxSpiralSnowCount, dest);
 		}
 		if (castObj.specialJewels != null)
 		{
-			for (int i = (int)default; i < castObj.specialJewels.Length; i++)
+			for (int i = 0; i < castObj.specialJewels.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(53, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.specialJewels[i], dest);
 			}
 		}
-		if (castObj.maxPenguinOnScreen != (int)default)
+		if (castObj.maxPenguinOnScreen != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(54, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxPenguinOnScreen, dest);
 		}
-		if (castObj.numberOfPenguin != (int)default)
+		if (castObj.numberOfPenguin != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(55, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.numberOfPenguin, dest);
 		}
 		if (castObj.penguinSpawn != null)
 		{
-			for (int i = (int)default; i < castObj.penguinSpawn.Length; i++)
+			for (int i = 0; i < castObj.penguinSpawn.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(56, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.penguinSpawn[i], dest);
 			}
 		}
-		if (castObj.chanceToPenguinSpawn != (int)default)
+		if (castObj.chanceToPenguinSpawn != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(57, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.chanceToPenguinSpawn, dest);
@@ -554,24 +554,24 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(58, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.enableMysteryPiece, dest);
 		}
-		if (castObj.movePerMysteryPiece != (int)default)
+		if (castObj.movePerMysteryPiece != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(59, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.movePerMysteryPiece, dest);
 		}
-		if (castObj.minMysteryPieceCount != (int)default)
+		if (castObj.minMysteryPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(60, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minMysteryPieceCount, dest);
 		}
-		if (castObj.maxMysteryPieceCount != (int)default)
+		if (castObj.maxMysteryPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(61, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxMysteryPieceCount, dest);
 		}
 		if (castObj.mysteryPieceConvertProbability != null)
 		{
-			for (int i = (int)default; i < castObj.mysteryPieceConvertProbability.Length; i++)
+			for (int i = 0; i < castObj.mysteryPieceConvertProbability.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(62, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.mysteryPieceConvertProbability[i], dest);
@@ -582,67 +582,67 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(63, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.enableChameleon, dest);
 		}
-		if (castObj.movePerChameleon != (int)default)
+		if (castObj.movePerChameleon != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(64, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.movePerChameleon, dest);
 		}
-		if (castObj.minChameleonPieceCount != (int)default)
+		if (castObj.minChameleonPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(65, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minChameleonPieceCount, dest);
 		}
-		if (castObj.maxChameleonPieceCount != (int)default)
+		if (castObj.maxChameleonPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(66, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxChameleonPieceCount, dest);
 		}
 		if (castObj.chameleonSpawnColumn != null)
 		{
-			for (int i = (int)default; i < castObj.chameleonSpawnColumn.Length; i++)
+			for (int i = 0; i < castObj.chameleonSpawnColumn.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(67, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.chameleonSpawnColumn[i], dest);
 			}
 		}
-		if (castObj.yetiHealth != (int)default)
+		if (castObj.yetiHealth != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(68, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.yetiHealth, dest);
 		}
-		if (castObj.attackPerMove != (int)default)
+		if (castObj.attackPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(69, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.attackPerMove, dest);
 		}
-		if (castObj.yetiBallDropProbability != (int)default)
+		if (castObj.yetiBallDropProbability != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(70, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.yetiBallDropProbability, dest);
 		}
-		if (castObj.minYetiBallPieceCount != (int)default)
+		if (castObj.minYetiBallPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(71, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minYetiBallPieceCount, dest);
 		}
-		if (castObj.maxYetiBallPieceCount != (int)default)
+		if (castObj.maxYetiBallPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(72, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxYetiBallPieceCount, dest);
 		}
-		if (castObj.minYetiAttackCount != (int)default)
+		if (castObj.minYetiAttackCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(73, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minYetiAttackCount, dest);
 		}
-		if (castObj.maxYetiAttackCount != (int)default)
+		if (castObj.maxYetiAttackCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(74, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxYetiAttackCount, dest);
 		}
 		if (castObj.attackConvertProbability != null)
 		{
-			for (int i = (int)default; i < castObj.attackConvertProbability.Length; i++)
+			for (int i = 0; i < castObj.attackConvertProbability.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(75, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.attackConvertProbability[i], dest);
@@ -650,20 +650,20 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.yetiBallSpawnColumn != null)
 		{
-			for (int i = (int)default; i < castObj.yetiBallSpawnColumn.Length; i++)
+			for (int i = 0; i < castObj.yetiBallSpawnColumn.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(76, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.yetiBallSpawnColumn[i], dest);
 			}
 		}
-		if (castObj.episodeIdx != (int)default)
+		if (castObj.episodeIdx != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(77, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.episodeIdx, dest);
 		}
 		if (castObj.portalTypes != null)
 		{
-			for (int i = (int)default; i < castObj.portalTypes.Length; i++)
+			for (int i = 0; i < castObj.portalTypes.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(78, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.portalTypes[i], dest);
@@ -671,7 +671,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.portalIndices != null)
 		{
-			for (int i = (int)default; i < castObj.portalIndices.Length; i++)
+			for (int i = 0; i < castObj.portalIndices.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(79, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.portalIndices[i], dest);
@@ -679,63 +679,63 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.defaultSpawnColumn != null)
 		{
-			for (int i = (int)default; i < castObj.defaultSpawnColumn.Length; i++)
+			for (int i = 0; i < castObj.defaultSpawnColumn.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(80, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.defaultSpawnColumn[i], dest);
 			}
 		}
-		if (castObj.movePerTreasure != (int)default)
+		if (castObj.movePerTreasure != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(81, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.movePerTreasure, dest);
 		}
-		if (castObj.treasureSpawnCountPerMove != (int)default)
+		if (castObj.treasureSpawnCountPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(82, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.treasureSpawnCountPerMove, dest);
 		}
-		if (castObj.spiralSnowSpawnCountPerMove != (int)default)
+		if (castObj.spiralSnowSpawnCountPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(83, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.spiralSnowSpawnCountPerMove, dest);
 		}
-		if (castObj.timeBombSpawnCountPerMove != (int)default)
+		if (castObj.timeBombSpawnCountPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(84, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.timeBombSpawnCountPerMove, dest);
 		}
-		if (castObj.mysteryPieceSpawnCountPerMove != (int)default)
+		if (castObj.mysteryPieceSpawnCountPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(85, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.mysteryPieceSpawnCountPerMove, dest);
 		}
-		if (castObj.chameleonSpawnCountPerMove != (int)default)
+		if (castObj.chameleonSpawnCountPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(86, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.chameleonSpawnCountPerMove, dest);
 		}
-		if (castObj.numberOfFairy != (int)default)
+		if (castObj.numberOfFairy != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(87, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.numberOfFairy, dest);
 		}
-		if (castObj.fairyPieceSpawnCountPerMove != (int)default)
+		if (castObj.fairyPieceSpawnCountPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(88, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.fairyPieceSpawnCountPerMove, dest);
 		}
-		if (castObj.movePerFairyPiece != (int)default)
+		if (castObj.movePerFairyPiece != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(89, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.movePerFairyPiece, dest);
 		}
-		if (castObj.minFairyPieceCount != (int)default)
+		if (castObj.minFairyPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(90, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minFairyPieceCount, dest);
 		}
-		if (castObj.maxFairyPieceCount != (int)default)
+		if (castObj.maxFairyPieceCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(91, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxFairyPieceCount, dest);
@@ -750,39 +750,39 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(93, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.isBossGame, dest);
 		}
-		if (castObj.bossHealth != (int)default)
+		if (castObj.bossHealth != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(94, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.bossHealth, dest);
 		}
-		if (castObj.bossType != (int)default)
+		if (castObj.bossType != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(95, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.bossType, dest);
 		}
-		if (castObj.minBossAttackCount != (int)default)
+		if (castObj.minBossAttackCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(96, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.minBossAttackCount, dest);
 		}
-		if (castObj.maxBossAttackCount != (int)default)
+		if (castObj.maxBossAttackCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(97, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.maxBossAttackCount, dest);
 		}
-		if (castObj.bossActionPerMove != (int)default)
+		if (castObj.bossActionPerMove != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(98, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.bossActionPerMove, dest);
 		}
-		if (castObj.bossHealCount != (int)default)
+		if (castObj.bossHealCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(99, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.bossHealCount, dest);
 		}
 		if (castObj.bossAttackConvertProbability != null)
 		{
-			for (int i = (int)default; i < castObj.bossAttackConvertProbability.Length; i++)
+			for (int i = 0; i < castObj.bossAttackConvertProbability.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(100, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.bossAttackConvertProbability[i], dest);
@@ -790,7 +790,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.treasureSpawnColumn != null)
 		{
-			for (int i = (int)default; i < castObj.treasureSpawnColumn.Length; i++)
+			for (int i = 0; i < castObj.treasureSpawnColumn.Length; i++)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(101, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(castObj.treasureSpawnColumn[i], dest);
@@ -2622,7 +2622,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Data.QuestLevel obj, ProtoWriter dest)
 	{
-		if (((Type)obj.GetType()) != typeof(Data.QuestLevel))
+		if (obj.GetType() != typeof(Data.QuestLevel))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.QuestLevel), obj.GetType());
 		}
@@ -2632,32 +2632,32 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(castObj.key, dest);
 		}
-		if (castObj.Index != (int)default)
+		if (castObj.Index != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.Index, dest);
 		}
-		if (castObj.requireStarCount != (int)default)
+		if (castObj.requireStarCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.requireStarCount, dest);
 		}
-		if (castObj.requireLevelNumber != (int)default)
+		if (castObj.requireLevelNumber != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.requireLevelNumber, dest);
 		}
-		if (castObj.rewardCoin != (int)default)
+		if (castObj.rewardCoin != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.rewardCoin, dest);
 		}
-		if (castObj.rewardKeyCount != (int)default)
+		if (castObj.rewardKeyCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.rewardKeyCount, dest);
 		}
-		if (castObj.Number != (int)default)
+		if (castObj.Number != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.Number, dest);
@@ -2805,7 +2805,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Data.Root obj, ProtoWriter dest)
 	{
-		if (((Type)obj.GetType()) != typeof(Data.Root))
+		if (obj.GetType() != typeof(Data.Root))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Root), obj.GetType());
 		}
@@ -2819,7 +2819,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.themes != null)
 		{
-			for (int i = (int)default; i < castObj.themes.Length; i++)
+			for (int i = 0; i < castObj.themes.Length; i++)
 			{
 				if (castObj.themes[i] != null)
 				{
@@ -2832,7 +2832,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.questLevels != null)
 		{
-			for (int i = (int)default; i < castObj.questLevels.Length; i++)
+			for (int i = 0; i < castObj.questLevels.Length; i++)
 			{
 				if (castObj.questLevels[i] != null)
 				{
@@ -2984,7 +2984,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Data.Theme obj, ProtoWriter dest)
 	{
-		if (((Type)obj.GetType()) != typeof(Data.Theme))
+		if (obj.GetType() != typeof(Data.Theme))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Theme), obj.GetType());
 		}
@@ -3009,24 +3009,24 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(castObj.isHardcore, dest);
 		}
-		if (castObj.requireStarCount != (int)default)
+		if (castObj.requireStarCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.requireStarCount, dest);
 		}
-		if (castObj.requireCoinCount != (int)default)
+		if (castObj.requireCoinCount != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.requireCoinCount, dest);
 		}
-		if (castObj.rewardCoin != (int)default)
+		if (castObj.rewardCoin != 0)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(castObj.rewardCoin, dest);
 		}
 		if (castObj.levels != null)
 		{
-			for (int i = (int)default; i < castObj.levels.Length; i++)
+			for (int i = 0; i < castObj.levels.Length; i++)
 			{
 				if (castObj.levels[i] != null)
 				{
@@ -3039,7 +3039,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		}
 		if (castObj.episodes != null)
 		{
-			for (int i = (int)default; i < castObj.episodes.Length; i++)
+			for (int i = 0; i < castObj.episodes.Length; i++)
 			{
 				if (castObj.episodes[i] != null)
 				{
