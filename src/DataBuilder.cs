@@ -26,15 +26,14 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// Writes an Episode. A field equal to its default (null string or zero int) is left out
 	/// entirely, so on reading it simply stays at whatever the target object already holds.
 	/// </summary>
-	private static void Write(Data.Episode obj, ProtoWriter dest)
+	private static void Write(Data.Episode castObj, ProtoWriter dest)
 	{
 		// Only the exact type is accepted. A subclass would lose its extra members silently, so
 		// the library is asked to throw instead.
-		if (obj.GetType() != typeof(Data.Episode))
+		if (castObj.GetType() != typeof(Data.Episode))
 		{
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Episode), obj.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Episode), castObj.GetType());
 		}
-		Data.Episode castObj = obj;
 		if (castObj.key != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
@@ -161,13 +160,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// <summary>
 	/// Writes GameData. Only its key is stored, as field 1.
 	/// </summary>
-	private static void Write(Data.GameData obj, ProtoWriter dest)
+	private static void Write(Data.GameData castObj, ProtoWriter dest)
 	{
-		if (obj.GetType() != typeof(Data.GameData))
+		if (castObj.GetType() != typeof(Data.GameData))
 		{
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.GameData), obj.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.GameData), castObj.GetType());
 		}
-		Data.GameData castObj = obj;
 		if (castObj.key != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
@@ -218,13 +216,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// (unpacked). A null array writes nothing, and so does an empty one, so both read back as
 	/// null.
 	/// </summary>
-	private static void Write(Data.Level obj, ProtoWriter dest)
+	private static void Write(Data.Level castObj, ProtoWriter dest)
 	{
-		if (obj.GetType() != typeof(Data.Level))
+		if (castObj.GetType() != typeof(Data.Level))
 		{
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Level), obj.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Level), castObj.GetType());
 		}
-		Data.Level castObj = obj;
 		if (castObj.key != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
@@ -2620,13 +2617,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// Writes a QuestLevel. The nested level is written as a length-prefixed sub-message in field
 	/// 8.
 	/// </summary>
-	private static void Write(Data.QuestLevel obj, ProtoWriter dest)
+	private static void Write(Data.QuestLevel castObj, ProtoWriter dest)
 	{
-		if (obj.GetType() != typeof(Data.QuestLevel))
+		if (castObj.GetType() != typeof(Data.QuestLevel))
 		{
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.QuestLevel), obj.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.QuestLevel), castObj.GetType());
 		}
-		Data.QuestLevel castObj = obj;
 		if (castObj.key != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
@@ -2803,13 +2799,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// Writes the Root: gameData (field 1), themes (2), questLevels (3), then questTheme (4). Null
 	/// themes or quest levels are dropped, so positions after a null shift down when read back.
 	/// </summary>
-	private static void Write(Data.Root obj, ProtoWriter dest)
+	private static void Write(Data.Root castObj, ProtoWriter dest)
 	{
-		if (obj.GetType() != typeof(Data.Root))
+		if (castObj.GetType() != typeof(Data.Root))
 		{
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Root), obj.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Root), castObj.GetType());
 		}
-		Data.Root castObj = obj;
 		if (castObj.gameData != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
@@ -2982,13 +2977,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 	/// Writes a Theme. Null levels and episodes are skipped, the same as null entries in Root's
 	/// arrays.
 	/// </summary>
-	private static void Write(Data.Theme obj, ProtoWriter dest)
+	private static void Write(Data.Theme castObj, ProtoWriter dest)
 	{
-		if (obj.GetType() != typeof(Data.Theme))
+		if (castObj.GetType() != typeof(Data.Theme))
 		{
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Theme), obj.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Data.Theme), castObj.GetType());
 		}
-		Data.Theme castObj = obj;
 		if (castObj.key != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
