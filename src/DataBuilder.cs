@@ -73,7 +73,6 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			global::System.String tmpString;
-			global::System.Int32 tmpInt32;
 			if (fieldNumber == 1)
 			{
 				// The object is created lazily on the first field and registered with NoteObject
@@ -99,8 +98,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Episode();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.Index = tmpInt32;
+				castObj.Index = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 3)
@@ -124,8 +122,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Episode();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.requireStarCount = tmpInt32;
+				castObj.requireStarCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 5)
@@ -135,8 +132,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Episode();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.rewardCoin = tmpInt32;
+				castObj.rewardCoin = source.ReadInt32();
 				continue;
 			}
 			// An unknown field number still creates the object and is then skipped. This lets data
@@ -811,8 +807,6 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 			global::System.Collections.Generic.List<global::System.Int32> tmpI32Sequence;
 			global::System.Int32 i;
 			int tmpI32len;
-			global::System.Boolean tmpBool;
-			int tmpInt32;
 			if (fieldNumber == 1)
 			{
 				if (castObj == null)
@@ -1133,8 +1127,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isTimerGame = tmpBool;
+				castObj.isTimerGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 10)
@@ -1144,8 +1137,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isMaxMovesGame = tmpBool;
+				castObj.isMaxMovesGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 11)
@@ -1155,8 +1147,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isFairyGame = tmpBool;
+				castObj.isFairyGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 12)
@@ -1166,8 +1157,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isClearShadedGame = tmpBool;
+				castObj.isClearShadedGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 13)
@@ -1177,8 +1167,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isClearChocolateGame = tmpBool;
+				castObj.isClearChocolateGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 14)
@@ -1188,8 +1177,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isGetTypesGame = tmpBool;
+				castObj.isGetTypesGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 15)
@@ -1199,8 +1187,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isTreasureGame = tmpBool;
+				castObj.isTreasureGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 16)
@@ -1210,8 +1197,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isSpecialJewelGame = tmpBool;
+				castObj.isSpecialJewelGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 17)
@@ -1221,8 +1207,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isPenguinGame = tmpBool;
+				castObj.isPenguinGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 18)
@@ -1232,8 +1217,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isYetiGame = tmpBool;
+				castObj.isYetiGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 19)
@@ -1245,8 +1229,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				// Field 19 is read as a Single. It must stay Fixed32 on both sides; changing the
 				// writer to a varint would break reading of stored data.
-				global::System.Single tmpSingle = source.ReadSingle();
-				castObj.givenTime = tmpSingle;
+				castObj.givenTime = source.ReadSingle();
 				continue;
 			}
 			if (fieldNumber == 20)
@@ -1256,8 +1239,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.allowedMoves = tmpInt32;
+				castObj.allowedMoves = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 21)
@@ -1267,8 +1249,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.scoreRequiredWin = tmpBool;
+				castObj.scoreRequiredWin = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 22)
@@ -1278,8 +1259,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.scoreEndsGame = tmpBool;
+				castObj.scoreEndsGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 23)
@@ -1330,8 +1310,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.shadesRequiredWin = tmpBool;
+				castObj.shadesRequiredWin = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 25)
@@ -1341,8 +1320,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.shadesEndsGame = tmpBool;
+				castObj.shadesEndsGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 26)
@@ -1352,8 +1330,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.chocolateRequiredWin = tmpBool;
+				castObj.chocolateRequiredWin = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 27)
@@ -1363,8 +1340,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.chocolateEndsGame = tmpBool;
+				castObj.chocolateEndsGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 28)
@@ -1374,8 +1350,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.typesRequiredWin = tmpBool;
+				castObj.typesRequiredWin = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 29)
@@ -1385,8 +1360,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.typesEndsGame = tmpBool;
+				castObj.typesEndsGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 30)
@@ -1437,8 +1411,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.treasureRequiredWin = tmpBool;
+				castObj.treasureRequiredWin = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 32)
@@ -1448,8 +1421,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.treasureEndsGame = tmpBool;
+				castObj.treasureEndsGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 33)
@@ -1459,8 +1431,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.enableTreasure = tmpBool;
+				castObj.enableTreasure = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 34)
@@ -1470,8 +1441,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.icePop = tmpInt32;
+				castObj.icePop = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 35)
@@ -1481,8 +1451,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.icecreamCone = tmpInt32;
+				castObj.icecreamCone = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 36)
@@ -1492,8 +1461,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxOnScreen = tmpInt32;
+				castObj.maxOnScreen = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 37)
@@ -1503,8 +1471,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.chanceToSpawn = tmpInt32;
+				castObj.chanceToSpawn = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 38)
@@ -1596,8 +1563,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.enableTimeBomb = tmpBool;
+				castObj.enableTimeBomb = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 44)
@@ -1607,8 +1573,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.movePerTimeBomb = tmpInt32;
+				castObj.movePerTimeBomb = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 45)
@@ -1618,8 +1583,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minTimeBombCount = tmpInt32;
+				castObj.minTimeBombCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 46)
@@ -1629,8 +1593,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxTimeBombCount = tmpInt32;
+				castObj.maxTimeBombCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 47)
@@ -1640,8 +1603,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.defaultFallBackTime = tmpInt32;
+				castObj.defaultFallBackTime = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 48)
@@ -1692,8 +1654,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.enableSpiralSnow = tmpBool;
+				castObj.enableSpiralSnow = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 50)
@@ -1703,8 +1664,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.movePerSpiralSnow = tmpInt32;
+				castObj.movePerSpiralSnow = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 51)
@@ -1714,8 +1674,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minSpiralSnowCount = tmpInt32;
+				castObj.minSpiralSnowCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 52)
@@ -1725,8 +1684,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxSpiralSnowCount = tmpInt32;
+				castObj.maxSpiralSnowCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 53)
@@ -1777,8 +1735,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxPenguinOnScreen = tmpInt32;
+				castObj.maxPenguinOnScreen = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 55)
@@ -1788,8 +1745,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.numberOfPenguin = tmpInt32;
+				castObj.numberOfPenguin = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 56)
@@ -1840,8 +1796,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.chanceToPenguinSpawn = tmpInt32;
+				castObj.chanceToPenguinSpawn = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 58)
@@ -1851,8 +1806,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.enableMysteryPiece = tmpBool;
+				castObj.enableMysteryPiece = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 59)
@@ -1862,8 +1816,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.movePerMysteryPiece = tmpInt32;
+				castObj.movePerMysteryPiece = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 60)
@@ -1873,8 +1826,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minMysteryPieceCount = tmpInt32;
+				castObj.minMysteryPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 61)
@@ -1884,8 +1836,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxMysteryPieceCount = tmpInt32;
+				castObj.maxMysteryPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 62)
@@ -1936,8 +1887,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.enableChameleon = tmpBool;
+				castObj.enableChameleon = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 64)
@@ -1947,8 +1897,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.movePerChameleon = tmpInt32;
+				castObj.movePerChameleon = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 65)
@@ -1958,8 +1907,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minChameleonPieceCount = tmpInt32;
+				castObj.minChameleonPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 66)
@@ -1969,8 +1917,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxChameleonPieceCount = tmpInt32;
+				castObj.maxChameleonPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 67)
@@ -2021,8 +1968,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.yetiHealth = tmpInt32;
+				castObj.yetiHealth = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 69)
@@ -2032,8 +1978,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.attackPerMove = tmpInt32;
+				castObj.attackPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 70)
@@ -2043,8 +1988,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.yetiBallDropProbability = tmpInt32;
+				castObj.yetiBallDropProbability = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 71)
@@ -2054,8 +1998,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minYetiBallPieceCount = tmpInt32;
+				castObj.minYetiBallPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 72)
@@ -2065,8 +2008,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxYetiBallPieceCount = tmpInt32;
+				castObj.maxYetiBallPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 73)
@@ -2076,8 +2018,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minYetiAttackCount = tmpInt32;
+				castObj.minYetiAttackCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 74)
@@ -2087,8 +2028,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxYetiAttackCount = tmpInt32;
+				castObj.maxYetiAttackCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 75)
@@ -2180,8 +2120,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.episodeIdx = tmpInt32;
+				castObj.episodeIdx = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 78)
@@ -2314,8 +2253,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.movePerTreasure = tmpInt32;
+				castObj.movePerTreasure = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 82)
@@ -2325,8 +2263,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.treasureSpawnCountPerMove = tmpInt32;
+				castObj.treasureSpawnCountPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 83)
@@ -2336,8 +2273,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.spiralSnowSpawnCountPerMove = tmpInt32;
+				castObj.spiralSnowSpawnCountPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 84)
@@ -2347,8 +2283,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.timeBombSpawnCountPerMove = tmpInt32;
+				castObj.timeBombSpawnCountPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 85)
@@ -2358,8 +2293,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.mysteryPieceSpawnCountPerMove = tmpInt32;
+				castObj.mysteryPieceSpawnCountPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 86)
@@ -2369,8 +2303,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.chameleonSpawnCountPerMove = tmpInt32;
+				castObj.chameleonSpawnCountPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 87)
@@ -2380,8 +2313,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.numberOfFairy = tmpInt32;
+				castObj.numberOfFairy = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 88)
@@ -2391,8 +2323,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.fairyPieceSpawnCountPerMove = tmpInt32;
+				castObj.fairyPieceSpawnCountPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 89)
@@ -2402,8 +2333,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.movePerFairyPiece = tmpInt32;
+				castObj.movePerFairyPiece = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 90)
@@ -2413,8 +2343,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minFairyPieceCount = tmpInt32;
+				castObj.minFairyPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 91)
@@ -2424,8 +2353,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxFairyPieceCount = tmpInt32;
+				castObj.maxFairyPieceCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 92)
@@ -2435,8 +2363,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.enableFairyPiece = tmpBool;
+				castObj.enableFairyPiece = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 93)
@@ -2446,8 +2373,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpBool = source.ReadBoolean();
-				castObj.isBossGame = tmpBool;
+				castObj.isBossGame = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 94)
@@ -2457,8 +2383,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.bossHealth = tmpInt32;
+				castObj.bossHealth = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 95)
@@ -2468,8 +2393,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.bossType = tmpInt32;
+				castObj.bossType = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 96)
@@ -2479,8 +2403,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.minBossAttackCount = tmpInt32;
+				castObj.minBossAttackCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 97)
@@ -2490,8 +2413,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.maxBossAttackCount = tmpInt32;
+				castObj.maxBossAttackCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 98)
@@ -2501,8 +2423,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.bossActionPerMove = tmpInt32;
+				castObj.bossActionPerMove = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 99)
@@ -2512,8 +2433,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Level();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.bossHealCount = tmpInt32;
+				castObj.bossHealCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 100)
@@ -2678,7 +2598,6 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			global::System.String tmpString;
-			global::System.Int32 tmpInt32;
 			if (fieldNumber == 1)
 			{
 				if (castObj == null)
@@ -2700,8 +2619,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.QuestLevel();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.Index = tmpInt32;
+				castObj.Index = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 3)
@@ -2711,8 +2629,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.QuestLevel();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.requireStarCount = tmpInt32;
+				castObj.requireStarCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 4)
@@ -2722,8 +2639,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.QuestLevel();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.requireLevelNumber = tmpInt32;
+				castObj.requireLevelNumber = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 5)
@@ -2733,8 +2649,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.QuestLevel();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.rewardCoin = tmpInt32;
+				castObj.rewardCoin = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 6)
@@ -2744,8 +2659,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.QuestLevel();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.rewardKeyCount = tmpInt32;
+				castObj.rewardKeyCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 7)
@@ -2755,8 +2669,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.QuestLevel();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.Number = tmpInt32;
+				castObj.Number = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 8)
@@ -3055,7 +2968,6 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			global::System.String tmpString;
-			global::System.Int32 tmpInt32;
 			if (fieldNumber == 1)
 			{
 				if (castObj == null)
@@ -3105,8 +3017,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Theme();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				global::System.Boolean tmpBool = source.ReadBoolean();
-				castObj.isHardcore = tmpBool;
+				castObj.isHardcore = source.ReadBoolean();
 				continue;
 			}
 			if (fieldNumber == 5)
@@ -3116,8 +3027,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Theme();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.requireStarCount = tmpInt32;
+				castObj.requireStarCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 6)
@@ -3127,8 +3037,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Theme();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.requireCoinCount = tmpInt32;
+				castObj.requireCoinCount = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 7)
@@ -3138,8 +3047,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					castObj = new Data.Theme();
 					ProtoReader.NoteObject(castObj, source);
 				}
-				tmpInt32 = source.ReadInt32();
-				castObj.rewardCoin = tmpInt32;
+				castObj.rewardCoin = source.ReadInt32();
 				continue;
 			}
 			if (fieldNumber == 8)
@@ -3151,9 +3059,7 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				Data.Level[] levelsArray = castObj.levels;
 				global::System.Collections.Generic.List<Data.Level> levelsSequence = new global::System.Collections.Generic.List<Data.Level>();
-				// tmpInt32 is reused to hold the field number for the repeat loop, and below it
-				// holds the old length. It carries no int field value here.
-				tmpInt32 = source.FieldNumber;
+				int levelsFieldNumber = source.FieldNumber;
 				do
 				{
 					ProtoBuf.SubItemToken levelToken = ProtoReader.StartSubItem(source);
@@ -3162,18 +3068,17 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 					Data.Level level = Read((Data.Level)null, source);
 					ProtoReader.EndSubItem(levelToken, source);
 					levelsSequence.Add(level);
-				} while (source.TryReadFieldHeader(tmpInt32));
+				} while (source.TryReadFieldHeader(levelsFieldNumber));
 				Data.Level[] levelsSrcArray = levelsArray;
 				int levelsLen = ((levelsSrcArray == null) ? (0) : (levelsSrcArray.Length));
-				// tmpInt32 now holds the old length. For example, 2 existing levels and 3 read
-				// gives an array of 5, with the new ones at positions 2..4.
-				tmpInt32 = levelsLen;
+				// levelsLen is the old length. For example, 2 existing levels and 3 read gives an
+				// array of 5, with the new ones at positions 2..4.
 				levelsArray = new Data.Level[levelsLen + levelsSequence.Count];
-				if (tmpInt32 != 0)
+				if (levelsLen != 0)
 				{
-					Array.Copy(levelsSrcArray, 0, levelsArray, 0, tmpInt32);
+					Array.Copy(levelsSrcArray, 0, levelsArray, 0, levelsLen);
 				}
-				levelsSequence.CopyTo(levelsArray, tmpInt32);
+				levelsSequence.CopyTo(levelsArray, levelsLen);
 				if (levelsArray != null)
 				{
 					castObj.levels = levelsArray;
@@ -3189,23 +3094,22 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				Data.Episode[] episodesArray = castObj.episodes;
 				global::System.Collections.Generic.List<Data.Episode> episodesSequence = new global::System.Collections.Generic.List<Data.Episode>();
-				tmpInt32 = source.FieldNumber;
+				int episodesFieldNumber = source.FieldNumber;
 				do
 				{
 					ProtoBuf.SubItemToken episodeToken = ProtoReader.StartSubItem(source);
 					Data.Episode episode = Read((Data.Episode)null, source);
 					ProtoReader.EndSubItem(episodeToken, source);
 					episodesSequence.Add(episode);
-				} while (source.TryReadFieldHeader(tmpInt32));
+				} while (source.TryReadFieldHeader(episodesFieldNumber));
 				Data.Episode[] episodesSrcArray = episodesArray;
 				int episodesLen = ((episodesSrcArray == null) ? (0) : (episodesSrcArray.Length));
-				tmpInt32 = episodesLen;
 				episodesArray = new Data.Episode[episodesLen + episodesSequence.Count];
-				if (tmpInt32 != 0)
+				if (episodesLen != 0)
 				{
-					Array.Copy(episodesSrcArray, 0, episodesArray, 0, tmpInt32);
+					Array.Copy(episodesSrcArray, 0, episodesArray, 0, episodesLen);
 				}
-				episodesSequence.CopyTo(episodesArray, tmpInt32);
+				episodesSequence.CopyTo(episodesArray, episodesLen);
 				if (episodesArray != null)
 				{
 					castObj.episodes = episodesArray;
