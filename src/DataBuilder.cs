@@ -849,12 +849,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				{
 					// A packed block is read as a sub-item, so EndSubItem must follow, or the
 					// reader's position falls out of step with the rest of the message.
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				// A null existing array counts as length 0. The new array then holds only the
@@ -897,12 +897,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -938,12 +938,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -979,12 +979,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1020,12 +1020,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1098,12 +1098,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpBooleanSequence.Add(source.ReadBoolean());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				int tmpBooleanlen;
 				tmpBooleanSrcArray = tmpBooleanArray;
@@ -1281,12 +1281,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1382,12 +1382,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1493,12 +1493,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1534,12 +1534,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1625,12 +1625,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1706,12 +1706,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1767,12 +1767,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1858,12 +1858,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -1939,12 +1939,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2050,12 +2050,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2091,12 +2091,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2142,12 +2142,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2183,12 +2183,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2224,12 +2224,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2455,12 +2455,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
@@ -2496,12 +2496,12 @@ public sealed class DataBuilder : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					ProtoBuf.SubItemToken projectToken = ProtoReader.StartSubItem(source);
+					ProtoBuf.SubItemToken packedToken = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 					{
 						tmpI32Sequence.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(projectToken, source);
+					ProtoReader.EndSubItem(packedToken, source);
 				}
 				tmpI32SrcArray = tmpI32Array;
 				tmpI32len = ((tmpI32SrcArray == null) ? (0) : (tmpI32SrcArray.Length));
